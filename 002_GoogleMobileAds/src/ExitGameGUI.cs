@@ -36,11 +36,11 @@ public class ExitGameGUI : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	// Escape only flips the flag in QuitGame; this prompt itself keeps drawing regardless of that
+	// Escape only flips the flag in InExitGameGUI; this prompt itself keeps drawing regardless of that
 	// flag.
 	if(Input.GetKeyDown(KeyCode.Escape))
 	{
-	QuitGame.isQuit = !QuitGame.isQuit;
+	InExitGameGUI.isQuit = !InExitGameGUI.isQuit;
 	}
 	}
 	

@@ -32,8 +32,8 @@ public class guiScript : MonoBehaviour {
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));	
-		// While QuitGame.isQuit is true this menu draws nothing, so its buttons cannot be clicked.
-		if(QuitGame.isQuit == false)
+		// While InExitGameGUI.isQuit is true this menu draws nothing, so its buttons cannot be clicked.
+		if(InExitGameGUI.isQuit == false)
 		{
 
 			// Draw order sets stacking: the background first, then the two panels over it, then
