@@ -34,4 +34,34 @@ public class HuntLevelTests
 		Assert.Equal(1, PlayerPrefs.GetInt("SavedLevel"));
 		Assert.Contains("Killed: 15", Host.Drawn);
 	}
+
+	[Fact]
+	public void WornOutHealthBarShowsTheHealthLostPanel()
+	{
+		Master("Level_02_hunt");
+		health player = GameObject.Find("targ").GetComponent<health>();
+		player.healthBarR.width = 1.5f;
+		Host.Frame();
+		Assert.Equal(1, Time.timeScale);
+		int shown = GoogleMobileAds.Common.InterstitialClient.Shown;
+		player.gameObject.SendMessage("Apply_Damage", null);
+		Host.Frame();
+		Assert.Equal(0.9f, player.healthBarR.width, 3);
+		Assert.True(masterObject1.healthbar);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(shown + 1, GoogleMobileAds.Common.InterstitialClient.Shown);
+	}
+
+	[Fact]
+	public void AdjustCurrentHealthKeepsHealthInRangeAndSizesTheBar()
+	{
+		health player = Scene.Add<health>("targ");
+		player.AdjustCurrentHealth(-50);
+		Assert.Equal(100, player.HealthBarLength);
+		player.AdjustCurrentHealth(-80);
+		Assert.Equal(0, player.CurHealth);
+		player.AdjustCurrentHealth(500);
+		Assert.Equal(100, player.CurHealth);
+		Assert.Equal(200, player.HealthBarLength);
+	}
 }

@@ -18,7 +18,7 @@ public class health : MonoBehaviour {
 	private float native_height= 800;
 
 	public bool healthbar;
-	void start()
+	void Start()
 	{
 		HealthBarLength=(200);
 		healthbar = true;
@@ -51,7 +51,7 @@ public class health : MonoBehaviour {
 		HealthBarLength = (200) * (CurHealth / (float)MaxHealth);
 	}
 
-	public void update()
+	public void Update()
 	{
 		AdjustCurrentHealth(0);
 		if (healthBarR.width <= 1 )

@@ -15,11 +15,7 @@ public class look : MonoBehaviour {
 	void Update () {
 	}
 	
-	/// <summary>
-	/// Unity only calls the callback spelled OnAnimatorIK, so with this spelling the IK setup runs
-	/// only if it is invoked some other way.
-	/// </summary>
-	void OnAnimatorIk()
+	void OnAnimatorIK(int layerIndex)
 	{
 		anim.SetLayerWeight(0, 1);
 		// A look target named Player must exist in the scene, or Find returns null and this line
