@@ -117,14 +117,21 @@ public class CharacterTests
 	}
 
 	[Fact]
-	public void MoveBackwardAndRotateMoveAndTurnWithTime()
+	public void MoveBackwardMovesBackAtHalfItsSpeed()
 	{
 		Scene.Load("5");
 		moveBackward mover = Scene.Add<moveBackward>("mover");
 		mover.movementSpeed = 4;
-		rotate turner = Scene.Add<rotate>("turner");
 		Host.Frame(9);
 		Assert.Equal(new Vector3(0, 0, -18), mover.transform.position);
+	}
+
+	[Fact]
+	public void RotateTurnsTenDegreesASecondAboutUp()
+	{
+		Scene.Load("5");
+		rotate turner = Scene.Add<rotate>("turner");
+		Host.Frame(9);
 		Vector3 facing = turner.transform.rotation * Vector3.forward;
 		Assert.Equal(1, facing.x, 4);
 		Assert.Equal(0, facing.z, 4);
