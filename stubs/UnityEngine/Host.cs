@@ -100,14 +100,7 @@ namespace UnityEngine
 				if (due.Value > time)
 					continue;
 				destroys.Remove(due);
-				GameObject go = due.Key as GameObject;
-				if (go != null)
-					go.DestroyNow();
-				else if (due.Key)
-				{
-					due.Key.destroyed = true;
-					((Component)due.Key).gameObject.components.Remove((Component)due.Key);
-				}
+				((GameObject)due.Key).DestroyNow();
 			}
 			clicked = false;
 			keys.Clear();

@@ -36,8 +36,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target as GameObject;
-			(go != null ? go : ((Component)target).gameObject).kept = true;
+			((GameObject)target).kept = true;
 		}
 
 		public static implicit operator bool(Object exists)
