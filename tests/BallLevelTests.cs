@@ -53,6 +53,14 @@ public class BallLevelTests
 		Assert.False(map[5].activeSelf);
 		ClickLevel(3);
 		Assert.Equal("level3", Application.loadedLevelName);
+		// Saved 4 keeps all four open, and the fourth button loads level4.
+		Scene.Load("Map", "Map", "level4");
+		PlayerPrefs.SetInt("SavedLevel", 4);
+		map = BallMap();
+		Host.Frame();
+		Assert.False(map[7].activeSelf);
+		ClickLevel(4);
+		Assert.Equal("level4", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -306,14 +314,19 @@ public class BallLevelTests
 	}
 
 	[Fact]
-	public void MasterObjectScorePastTheTargetDoesNotComplete()
+	public void MasterObjectCompletesOnceWhenAPickupTakesTheScorePastTheTarget()
 	{
 		masterObject master = Gm();
-		for (int i = 0; i < 6; i++)
+		GameObject ball = new GameObject("ball");
+		ball.AddComponent<ballControl>().burstEffect = new GameObject("burst").transform;
+		Collider player = Scene.Add<Collider>("player");
+		player.tag = "Player";
+		ball.SendMessage("OnTriggerEnter", player);
+		for (int i = 0; i < 5; i++)
 			master.gameObject.SendMessage("IncScore", null);
-		Host.Frame();
-		Assert.Equal(false, levelCompleteGUI.isComplete);
-		Assert.Equal(300, PlayerPrefs.GetInt("totalScore"));
+		Scene.Frames(3);
+		Assert.Equal(true, levelCompleteGUI.isComplete);
+		Assert.Equal(801, PlayerPrefs.GetInt("totalScore"));
 	}
 
 	[Fact]

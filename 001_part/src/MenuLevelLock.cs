@@ -82,9 +82,9 @@ public class MenuLevelLock : MonoBehaviour
 			level3Unlocked.collider.active = true;
 		}
 
-		// The level-0 layout below is the else branch of this if, so it runs only while
-		// levelReached3 is false.
-		if (levelReached3 == true) 
+		// Saved 3 and saved 4 both open all four levels. The level-0 layout below is the else
+		// branch of this if, so it runs only while neither is set.
+		if (levelReached3 == true || levelReached4 == true) 
 		{
 			level1Unlocked.SetActive(true);
 			level1Locked.SetActive(false);
@@ -148,6 +148,11 @@ public class MenuLevelLock : MonoBehaviour
 				if (hit.collider.name == "Level03_Button") 
 				{
 					Application.LoadLevel("level3");
+				}
+
+				if (hit.collider.name == "Level04_Button") 
+				{
+					Application.LoadLevel("level4");
 				}
 			}
 		}

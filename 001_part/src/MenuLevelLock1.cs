@@ -178,6 +178,10 @@ public class MenuLevelLock1 : MonoBehaviour
 			level4Unlocked.SetActive(false);
 			level4Locked.SetActive(true);
 			level4Unlocked.collider.active = false;
+			
+			level5Unlocked.SetActive(false);
+			level5Locked.SetActive(true);
+			level5Unlocked.collider.active = false;
 		}
 		
 		if (Input.GetMouseButtonDown(0))

@@ -72,11 +72,11 @@ public class masterObject : MonoBehaviour {
 		
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 		
-		GUI.Box(new Rect(Screen.width/7 - sizex/2, offsetY,sizex, sizey), "Score: " + currentScore, font);
-		GUI.Box(new Rect(Screen.width/7 - sizex1/2, offsetY1,sizex1, sizey1), "TotalScore: " + temp, font);
-		GUI.Box(new Rect(Screen.width/7 - sizex1/2, offsetY2,sizex2, sizey2), "Timer: " + Mathf.RoundToInt (myTimer), font);
-		GUI.Box(new Rect(Screen.width/7 - sizex3/2, offsetY3,sizex3, sizey3), "Killed: " + killed,font);
-		GUI.Box(new Rect(Screen.width/7 - sizex3/2, offsetY4,sizex4, sizey4), "Zombies: " + zombies,font);
+		GUI.Box(new Rect(native_width/7 - sizex/2, offsetY,sizex, sizey), "Score: " + currentScore, font);
+		GUI.Box(new Rect(native_width/7 - sizex1/2, offsetY1,sizex1, sizey1), "TotalScore: " + temp, font);
+		GUI.Box(new Rect(native_width/7 - sizex2/2, offsetY2,sizex2, sizey2), "Timer: " + Mathf.RoundToInt (myTimer), font);
+		GUI.Box(new Rect(native_width/7 - sizex3/2, offsetY3,sizex3, sizey3), "Killed: " + killed,font);
+		GUI.Box(new Rect(native_width/7 - sizex4/2, offsetY4,sizex4, sizey4), "Zombies: " + zombies,font);
 
 		 // The fail screen appears only once the timer passes below zero. Update stops
 		 // decrementing when it is not above zero, so it dips just under zero once.
@@ -107,9 +107,9 @@ public class masterObject : MonoBehaviour {
 		
 		if(Application.loadedLevelName == "Level_01_hunt"){ 
 			zombies = 5;
-			// Completion needs currentScore to equal the target exactly, and a score already above
-			// it does not complete the level.
-			if(currentScore == 500 && score == abcd){
+			// Pickups add to currentScore too, so a score at or above the target completes the
+			// level.
+			if(currentScore >= 500 && score == abcd){
 				Time.timeScale = 0;
 					// totalScore builds up across levels in PlayerPrefs, with each completed level
 					// adding its own score.
@@ -125,7 +125,7 @@ public class masterObject : MonoBehaviour {
 		}
 		if(Application.loadedLevelName == "Level_02_hunt"){ 
 			zombies = 12;
-			if(currentScore == 1200 && score == abcd){
+			if(currentScore >= 1200 && score == abcd){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -138,7 +138,7 @@ public class masterObject : MonoBehaviour {
 		
 		if(Application.loadedLevelName == "Level_03_hunt"){
 			zombies = 16;
-			if(currentScore == 1600 && score == abcd){
+			if(currentScore >= 1600 && score == abcd){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -150,7 +150,7 @@ public class masterObject : MonoBehaviour {
 		
 		if(Application.loadedLevelName == "Level_04_hunt"){ 
 			zombies = 9;
-			if(currentScore == 900 && score == abcd){
+			if(currentScore >= 900 && score == abcd){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -161,7 +161,7 @@ public class masterObject : MonoBehaviour {
 		}
 		if(Application.loadedLevelName == "Level_05_hunt"){ 
 			 zombies = 13;
-			if(currentScore == 1300 && score == abcd){
+			if(currentScore >= 1300 && score == abcd){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
