@@ -56,8 +56,8 @@ public class CharacterTests
 		Assert.Equal(new Vector3(2, 0, 0), boat.transform.position);
 		Host.Frame(4.5f);
 		Assert.Equal(1, boat.pointIndex);
-		Host.Frame(0.2f);
-		Assert.Equal(boat.start.position, boat.transform.position);
+		// It reached start, then in the same frame moved 9 units on toward start1.
+		Assert.Equal(Vector3.MoveTowards(boat.start.position, boat.start1.position, 9), boat.transform.position);
 		boat.pointIndex = 6;
 		boat.timer = 0.01f;
 		Host.Frame();

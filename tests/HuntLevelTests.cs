@@ -174,12 +174,12 @@ public class HuntLevelTests
 		Assert.Equal(199.4f, player.healthBarR.width, 3);
 	}
 
-	[Fact]
-	public void BuildingZombieWalksCrawlsThenEscapesOnce()
+	static zombieBulding BuildingZombie()
 	{
 		Master("Level_04_hunt");
 		GameObject zombie = new GameObject("zombie");
 		zombie.AddComponent<Animation>();
+		zombie.AddComponent<Rigidbody>();
 		zombieBulding walker = zombie.AddComponent<zombieBulding>();
 		walker.Zom = zombie;
 		zombie.AddComponent<zombiedie>().Zom = zombie;
@@ -188,6 +188,14 @@ public class HuntLevelTests
 		walker.target2 = new GameObject("target2").transform;
 		walker.target2.position = new Vector3(0, 0, 3);
 		walker.target3 = walker.target2;
+		return walker;
+	}
+
+	[Fact]
+	public void BuildingZombieWalksCrawlsThenEscapesOnce()
+	{
+		zombieBulding walker = BuildingZombie();
+		GameObject zombie = walker.gameObject;
 		Scene.Frames(5, 0.1f);
 		Assert.Equal(2, walker.step);
 		Assert.True(zombie.animation.IsPlaying("walk"));
@@ -196,6 +204,23 @@ public class HuntLevelTests
 		Scene.Frames(20, 0.1f);
 		Assert.True(zombie == null);
 		Assert.Contains("Escaped Zombies: 1", Host.Drawn);
+	}
+
+	[Fact]
+	public void BuildingZombieShotDeadLiesStillAndNeverEscapes()
+	{
+		GameObject zombie = BuildingZombie().gameObject;
+		Scene.Frames(5, 0.1f);
+		Send(zombie, "DIE", 2);
+		Scene.Frames(2, 0.1f);
+		Vector3 position = zombie.transform.position;
+		Scene.Frames(5, 0.1f);
+		Assert.Equal(position, zombie.transform.position);
+		Assert.True(zombie.animation.IsPlaying("death1"));
+		Scene.Frames(20, 0.1f);
+		Assert.True(zombie == null);
+		Assert.Contains("Escaped Zombies: 0", Host.Drawn);
+		Assert.Contains("Score: 100", Host.Drawn);
 	}
 
 	[Fact]

@@ -18,6 +18,11 @@ public class MissionTests
 		Assert.Equal("Mission03", panel.MissImage.normal.background.name);
 		Assert.Contains("Next Mission: 03", Host.Drawn);
 		Assert.Contains(Host.Drawn, text => text.Contains("Great Work LT."));
+		Assert.Equal(0, Time.timeScale);
+		panel.MainMenuR = new Rect(0, 0, 100, 50);
+		Scene.Click(panel.MainMenuR);
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -80,6 +85,7 @@ public class MissionTests
 		Assert.True(Host.Quit);
 		Scene.Click(prompt.noR);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

@@ -63,7 +63,7 @@ public class ExitGameGUI : MonoBehaviour {
 	}
 	if(GUI.Button(noR, "Negative", no))
 	{
-
+	Time.timeScale = 1f;
 	Application.LoadLevel("MainMenu");
 	}
 	}

@@ -300,8 +300,7 @@ public class LevelComplete : MonoBehaviour {
 			}
 			if(GUI.Button(MainMenuR, "Exit", MainMenu))
 			{
-				// Unlike the other buttons this leaves time scale at zero when the main menu
-				// loads.
+				Time.timeScale=1.0f;
 				Application.LoadLevel("MainMenu");
 			}
 			if(GUI.Button(NextR, "Select Mission", Next))

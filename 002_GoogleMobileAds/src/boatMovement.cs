@@ -54,10 +54,9 @@ public class boatMovement : MonoBehaviour {
 				}
 			
 		}
-		// At waypoint index 1 the boat only turns toward start1 and stays in place until the timer
-		// runs out.
 		if(pointIndex == 1)
 		{
+			transform.position = Vector3.MoveTowards(transform.position, start1.position, Time.deltaTime * step);
 			Quaternion tempRotation = Quaternion.LookRotation(start1.position - transform.position, -Vector3.forward);
 			tempRotation.x = 0.0f;
 			tempRotation.z = 0.0f;

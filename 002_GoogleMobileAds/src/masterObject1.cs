@@ -75,29 +75,27 @@ public class masterObject1 : MonoBehaviour {
 		float ry = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
-		// These boxes centre on Screen.width/7 but sit inside the scaled matrix, so on screens
-		// wider than 1280 they drift to the right.
-		GUI.Box(new Rect(Screen.width/7- sizex/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex/(float)2,
 			offsetY,
 			sizex,
 			sizey),"Score: " +currentScore,font);
 
-		GUI.Box(new Rect(Screen.width/7- sizex1/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex2/(float)2,
 			offsetY2,
 			sizex2,
 			sizey2),"Timer: " +Mathf.RoundToInt(myTimer),font);
 
-		GUI.Box(new Rect(Screen.width/7- sizex3/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex3/(float)2,
 			offsetY3,
 			sizex3,
 			sizey3),"Killed: " + killed,font);
 
-		GUI.Box(new Rect(Screen.width/7- sizex3/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex4/(float)2,
 			offsetY4,
 			sizex4,
 			sizey4),"Zombies: " +zombies,font);
 
-		GUI.Box(new Rect(Screen.width/7- sizex3/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex5/(float)2,
 			offsetY5,
 			sizex5,
 			sizey5),"Escaped Zombies: " +counter,font);

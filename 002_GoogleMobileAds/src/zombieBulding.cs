@@ -46,7 +46,9 @@ public class zombieBulding : MonoBehaviour
 	
     void Update()
     {
-		
+		// A dead zombie lies still for zombiedie's death animation and never escapes.
+		if(GetComponent<zombiedie>() && GetComponent<zombiedie>().dead)
+			return;
 		distance = Vector3.Distance(transform.position, target1.position);
 		{
 		
