@@ -303,6 +303,8 @@ public class BallLevelTests
 	[Fact]
 	public void MasterObjectCompletesAHuntLevelOnceAtExactlyItsTarget()
 	{
+		// A kill in an earlier play of the level does not count in this one.
+		Gm().gameObject.SendMessage("IncScore", null);
 		masterObject master = Gm();
 		for (int i = 0; i < 5; i++)
 			master.gameObject.SendMessage("IncScore", null);
@@ -311,6 +313,7 @@ public class BallLevelTests
 		Assert.Equal(800, PlayerPrefs.GetInt("totalScore"));
 		Assert.Equal(new[] { "Score: 500", "TotalScore: 800" }, Host.Drawn.GetRange(0, 2));
 		Assert.Contains("Zombies: 5", Host.Drawn);
+		Assert.Contains("Killed: 5", Host.Drawn);
 	}
 
 	[Fact]

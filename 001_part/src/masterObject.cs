@@ -61,6 +61,7 @@ public class masterObject : MonoBehaviour {
 	void Start (){
 		
 		currentScore = 0;
+		killed = 0;
 	}
 	
 	void OnGUI(){
