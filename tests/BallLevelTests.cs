@@ -309,7 +309,7 @@ public class BallLevelTests
 		for (int i = 0; i < 5; i++)
 			master.gameObject.SendMessage("IncScore", null);
 		Scene.Frames(3);
-		Assert.Equal(true, levelCompleteGUI.isComplete);
+		Assert.True(levelCompleteGUI.isComplete);
 		Assert.Equal(800, PlayerPrefs.GetInt("totalScore"));
 		Assert.Equal(new[] { "Score: 500", "TotalScore: 800" }, Host.Drawn.GetRange(0, 2));
 		Assert.Contains("Zombies: 5", Host.Drawn);
@@ -328,7 +328,7 @@ public class BallLevelTests
 		for (int i = 0; i < 5; i++)
 			master.gameObject.SendMessage("IncScore", null);
 		Scene.Frames(3);
-		Assert.Equal(true, levelCompleteGUI.isComplete);
+		Assert.True(levelCompleteGUI.isComplete);
 		Assert.Equal(801, PlayerPrefs.GetInt("totalScore"));
 	}
 

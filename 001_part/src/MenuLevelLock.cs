@@ -28,13 +28,7 @@ public class MenuLevelLock : MonoBehaviour
 	{
 		// PlayerPrefs.GetInt returns 0 when the key was never saved, so a fresh install starts at
 		// level 0 with only level 1 open.
-		if (typeof(PlayerPrefs) != null)
-			savedLevel = PlayerPrefs.GetInt("SavedLevel");
-		else 
-		{
-			PlayerPrefs.SetInt("SavedLevel", 0);
-			savedLevel = PlayerPrefs.GetInt("SavedLevel");
-		}
+		savedLevel = PlayerPrefs.GetInt("SavedLevel");
 		
 		if (savedLevel == 0)
 			levelReached0 = true;

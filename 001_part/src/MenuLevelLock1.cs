@@ -35,13 +35,7 @@ public class MenuLevelLock1 : MonoBehaviour
 	void Start ()
 	{
 		// PlayerPrefs.GetInt returns 0 for a missing key, so a new player starts at level 0.
-		if (typeof(PlayerPrefs) != null)
-			savedLevel = PlayerPrefs.GetInt("SavedLevel");
-		else 
-		{
-			PlayerPrefs.SetInt("SavedLevel", 0);
-			savedLevel = PlayerPrefs.GetInt("SavedLevel");
-		}
+		savedLevel = PlayerPrefs.GetInt("SavedLevel");
 		
 		if (savedLevel == 0)
 			levelReached0 = true;

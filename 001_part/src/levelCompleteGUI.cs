@@ -19,10 +19,7 @@ public class levelCompleteGUI : MonoBehaviour {
 
 	public float myTimer;
 	
-	/// <summary>
-	/// masterObject sets this as a boxed object, and Equals is used so that a boxed true matches.
-	/// </summary>
-	public static System.Object isComplete;
+	public static bool isComplete;
 	
 	public GameObject Control;
 	
@@ -45,7 +42,7 @@ public class levelCompleteGUI : MonoBehaviour {
 		
 		GUI.depth = -1000;
 		
-		if(Equals(isComplete, true)){
+		if(isComplete){
 			
 			Time.timeScale = 0;
 			GUI.Box(backR, string.Empty, backS);
@@ -60,7 +57,7 @@ public class levelCompleteGUI : MonoBehaviour {
 	
 	void Update(){
 		
-		if(Equals(isComplete, true))
+		if(isComplete)
 		{
 			Time.timeScale = 0;
 			// Control is switched off every frame while the level stays complete.

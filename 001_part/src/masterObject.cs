@@ -71,8 +71,6 @@ public class masterObject : MonoBehaviour {
 		
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 		
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
-		
 		GUI.Box(new Rect(native_width/7 - sizex/2, offsetY,sizex, sizey), "Score: " + currentScore, font);
 		GUI.Box(new Rect(native_width/7 - sizex1/2, offsetY1,sizex1, sizey1), "TotalScore: " + temp, font);
 		GUI.Box(new Rect(native_width/7 - sizex2/2, offsetY2,sizex2, sizey2), "Timer: " + Mathf.RoundToInt (myTimer), font);
@@ -101,8 +99,6 @@ public class masterObject : MonoBehaviour {
 	}
 	void Update(){
 		
-		// abcd is always true, so score == abcd just tests that the score latch is still set.
-		bool abcd = true;
 		if (myTimer > 0)
 			myTimer -= Time.deltaTime;
 		
@@ -110,7 +106,7 @@ public class masterObject : MonoBehaviour {
 			zombies = 5;
 			// Pickups add to currentScore too, so a score at or above the target completes the
 			// level.
-			if(currentScore >= 500 && score == abcd){
+			if(currentScore >= 500 && score){
 				Time.timeScale = 0;
 					// totalScore builds up across levels in PlayerPrefs, with each completed level
 					// adding its own score.
@@ -126,7 +122,7 @@ public class masterObject : MonoBehaviour {
 		}
 		if(Application.loadedLevelName == "Level_02_hunt"){ 
 			zombies = 12;
-			if(currentScore >= 1200 && score == abcd){
+			if(currentScore >= 1200 && score){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -139,7 +135,7 @@ public class masterObject : MonoBehaviour {
 		
 		if(Application.loadedLevelName == "Level_03_hunt"){
 			zombies = 16;
-			if(currentScore >= 1600 && score == abcd){
+			if(currentScore >= 1600 && score){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -151,7 +147,7 @@ public class masterObject : MonoBehaviour {
 		
 		if(Application.loadedLevelName == "Level_04_hunt"){ 
 			zombies = 9;
-			if(currentScore >= 900 && score == abcd){
+			if(currentScore >= 900 && score){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
@@ -162,7 +158,7 @@ public class masterObject : MonoBehaviour {
 		}
 		if(Application.loadedLevelName == "Level_05_hunt"){ 
 			 zombies = 13;
-			if(currentScore >= 1300 && score == abcd){
+			if(currentScore >= 1300 && score){
 				Time.timeScale = 0;
 				levelCompleteGUI.isComplete = true;
 				temp = PlayerPrefs.GetInt ("totalScore");
