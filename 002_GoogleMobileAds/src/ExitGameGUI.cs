@@ -54,7 +54,7 @@ public class ExitGameGUI : MonoBehaviour {
 	float ry = Screen.height /native_height;
 	// Layout rects are authored for 1280x800 and stretched non-uniformly, e.g. a 1920x1080 screen
 	// gives rx 1.5 and ry 1.35.
-	GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1)); 
+	GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1)); 
 	GUI.Box (BackgroundR, string.Empty, Background);
 	GUI.Label(QuitR, "Do you really want to Quit the game?", Quit);
 	if(GUI.Button(yesR, "Roger", yes))

@@ -31,7 +31,7 @@ public class LevelComplete : MonoBehaviour {
 	int LScore;
 	int totalExperience;
 	private int load; // Loads the Interstitial for Once
-	private bool  tog;
+	private bool  experienceGained;
 	
 	//Briefs
 	string M1Brief = "Difficulty: Easy\n\nAlright Lieutenant! This is the start of your Campaign. Your first mission's objective is to attack at the Enemy Basecamp at midnight. Mission will be completed once you take all the soldiers down.\n\nOver and Out\nCaptain.";
@@ -113,7 +113,7 @@ public class LevelComplete : MonoBehaviour {
 	{
 	LScore = 2000;
 	}
-	tog = false;
+	experienceGained = false;
 	totalExperience=PlayerPrefs.GetInt("TotalExperience");
 	// Static flag survives scene loads, so it is reset here before this scene can be completed.
 	isComplete = false;
@@ -241,7 +241,7 @@ public class LevelComplete : MonoBehaviour {
 			GUI.depth = -120;
 			float rx = Screen.width / native_width;
 			float ry = Screen.height /native_height;
-			GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1)); 
+			GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1)); 
 		if(isComplete)
 		{
 		
@@ -310,13 +310,13 @@ public class LevelComplete : MonoBehaviour {
 			Application.LoadLevel("MissionSelect");
 			
 			}
-		GUI.Label(LevelScoreLabR,"Mission Stats\n\nExperience:  "+LScore +"", LevelScoreLab);
-			// The tog latch makes experience add once per scene load even though OnGUI runs many
+		GUI.Label(LevelScoreLabR,"Mission Stats\n\nExperience:  "+LScore, LevelScoreLab);
+			// The experienceGained latch makes experience add once per scene load even though OnGUI runs many
 			// times per frame.
-			if(!tog)
+			if(!experienceGained)
 			{
 			GainExperience(LScore);
-			tog = true;
+			experienceGained = true;
 			}
 		// Read from saved settings so it reflects the amount just added by GainExperience.
 		GUI.Label(TotalScoreR,"Total Experience:  "+PlayerPrefs.GetInt("TotalExperience"), TotalScore);

@@ -30,9 +30,9 @@ public class MyUnitySingleton : MonoBehaviour {
     // Use this for initialization
 	void Start () {
 		// Checking first avoids restarting the track when the surviving instance starts again.
-		if(!GetComponent<AudioSource>().audio.isPlaying)
+		if(!GetComponent<AudioSource>().isPlaying)
 		{
-		GetComponent<AudioSource>().audio.Play();
+		GetComponent<AudioSource>().Play();
 		}
 	}
 	

@@ -47,7 +47,7 @@ public class PauseG : MonoBehaviour {
 			//new scaling based on dynamic native resolution
 			float rx = Screen.width / native_width;
 			float ry = Screen.height /native_height;
-			GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1)); 
+			GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1)); 
 	// Hidden while game over, mission complete or the quit prompt is active so overlays never
 	// stack.
 	if(!GameOver.isOver && !LevelComplete.isComplete && !InExitGameGUI.isQuit)
@@ -102,27 +102,27 @@ public class PauseG : MonoBehaviour {
 			// Only scenes named "1" to "5" get a briefing in the pause panel.
 			if(Application.loadedLevelName == "1")
 			{
-			GUI.Box (MissionDescR, "Mission: 01 Objective\n\n"+M1Brief +string.Empty, MissionDesc);
+			GUI.Box (MissionDescR, "Mission: 01 Objective\n\n"+M1Brief, MissionDesc);
 			}		
 			
 			if(Application.loadedLevelName == "2")
 			{
-			GUI.Box (MissionDescR, "Mission: 02 Objective\n\n"+M2Brief +string.Empty, MissionDesc);
+			GUI.Box (MissionDescR, "Mission: 02 Objective\n\n"+M2Brief, MissionDesc);
 			}
 			
 			if(Application.loadedLevelName == "3")
 			{
-			GUI.Box (MissionDescR, "Mission: 03 Objective\n\n"+M3Brief +string.Empty, MissionDesc);
+			GUI.Box (MissionDescR, "Mission: 03 Objective\n\n"+M3Brief, MissionDesc);
 			}
 			
 			if(Application.loadedLevelName == "4")
 			{
-			GUI.Box (MissionDescR, "Mission: 04 Objective\n\n"+M4Brief +string.Empty, MissionDesc);
+			GUI.Box (MissionDescR, "Mission: 04 Objective\n\n"+M4Brief, MissionDesc);
 			}
 			
 			if(Application.loadedLevelName == "5")
 			{
-			GUI.Box (MissionDescR, "Mission: 05 Objective\n\n"+M5Brief +string.Empty, MissionDesc);
+			GUI.Box (MissionDescR, "Mission: 05 Objective\n\n"+M5Brief, MissionDesc);
 			}
 		
 		}

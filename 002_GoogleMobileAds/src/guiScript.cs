@@ -31,7 +31,7 @@ public class guiScript : MonoBehaviour {
 		// 2560x1600 screen rx and ry are both 2.
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));	
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));	
 		// While InExitGameGUI.isQuit is true this menu draws nothing, so its buttons cannot be clicked.
 		if(InExitGameGUI.isQuit == false)
 		{

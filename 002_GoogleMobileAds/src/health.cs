@@ -20,14 +20,14 @@ public class health : MonoBehaviour {
 	public bool healthbar;
 	void Start()
 	{
-		HealthBarLength=(200);
+		HealthBarLength=200;
 		healthbar = true;
 	}
 	void OnGUI()
 	{
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));	
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));	
 
 		GUI.Box(imageR,"",imageS);
 		GUI.Box (healthBarR,"",healthBarS);
@@ -48,7 +48,7 @@ public class health : MonoBehaviour {
 		MaxHealth=1;
 	
 		// The bar is 200 units at full health, so 50 of 100 health gives 100.
-		HealthBarLength = (200) * (CurHealth / (float)MaxHealth);
+		HealthBarLength = 200 * (CurHealth / (float)MaxHealth);
 	}
 
 	public void Update()

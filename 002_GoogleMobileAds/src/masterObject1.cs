@@ -74,28 +74,27 @@ public class masterObject1 : MonoBehaviour {
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
-		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
-		GUI.Box(new Rect(native_width/7- sizex/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex/2,
 			offsetY,
 			sizex,
 			sizey),"Score: " +currentScore,font);
 
-		GUI.Box(new Rect(native_width/7- sizex2/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex2/2,
 			offsetY2,
 			sizex2,
 			sizey2),"Timer: " +Mathf.RoundToInt(myTimer),font);
 
-		GUI.Box(new Rect(native_width/7- sizex3/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex3/2,
 			offsetY3,
 			sizex3,
 			sizey3),"Killed: " + killed,font);
 
-		GUI.Box(new Rect(native_width/7- sizex4/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex4/2,
 			offsetY4,
 			sizex4,
 			sizey4),"Zombies: " +zombies,font);
 
-		GUI.Box(new Rect(native_width/7- sizex5/(float)2,
+		GUI.Box(new Rect(native_width/7- sizex5/2,
 			offsetY5,
 			sizex5,
 			sizey5),"Escaped Zombies: " +counter,font);
@@ -131,8 +130,8 @@ public class masterObject1 : MonoBehaviour {
 
 		
 	
-		// The timer stops at or just above zero in Update, so myTimer < 0 only happens when it is
-		// set negative; isover is the other way in.
+		// Update stops counting once the timer is not above zero, so it dips just under zero once;
+		// isover is the other way in.
 		if(myTimer < 0 || isover )
 		{  
 			

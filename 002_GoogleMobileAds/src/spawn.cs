@@ -5,7 +5,7 @@ public class spawn : MonoBehaviour {
 	void Start () {
 		// The Marine prefab must exist under Resources/_prefabs, or Load returns null and
 		// Instantiate throws.
-		Instantiate((GameObject)Resources.Load("_prefabs/Marine",typeof(GameObject)), transform.position, transform.rotation	);
+		Instantiate(Resources.Load("_prefabs/Marine",typeof(GameObject)), transform.position, transform.rotation	);
 	}
 	
 	void Update () {

@@ -50,10 +50,7 @@ public class zombieBulding : MonoBehaviour
 		if(GetComponent<zombiedie>() && GetComponent<zombiedie>().dead)
 			return;
 		distance = Vector3.Distance(transform.position, target1.position);
-		{
-		
 		Debug.Log ("distance");
-		}
 		if(distance > .7 && !point1)
 		{
         transform.LookAt(target1.position);	

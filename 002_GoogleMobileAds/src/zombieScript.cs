@@ -34,7 +34,7 @@ public class zombieScript : MonoBehaviour
                 transform.LookAt (target.position);	
 		
                 // Keeps its own y so it never climbs or sinks toward the target's height.
-                transform.position = Vector3.MoveTowards (transform.position, new Vector3(target.transform.position.x, transform.position.y,target.transform.position.z), Time.deltaTime * step);
+                transform.position = Vector3.MoveTowards (transform.position, new Vector3(target.position.x, transform.position.y,target.position.z), Time.deltaTime * step);
 		
                 Debug.Log ("distance");
 		        Zom.animation.Play ("walk");
