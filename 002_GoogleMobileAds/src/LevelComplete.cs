@@ -311,8 +311,8 @@ public class LevelComplete : MonoBehaviour {
 			
 			}
 		GUI.Label(LevelScoreLabR,"Mission Stats\n\nExperience:  "+LScore, LevelScoreLab);
-			// The experienceGained latch makes experience add once per scene load even though OnGUI runs many
-			// times per frame.
+			// The experienceGained latch makes experience add once per scene load even though OnGUI
+			// runs many times per frame.
 			if(!experienceGained)
 			{
 			GainExperience(LScore);
